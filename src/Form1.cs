@@ -170,27 +170,26 @@ namespace WindowsApplication1
             if (sArray != "")
             {
                 string[] sMyGroups = new string[] { };
-                // The registry values hold one entry per group, separated by the second character
-                // of Environment.NewLine, which is "\n" on Windows. SaveSettings writes the same
-                // separator. All five lists are indexed by the same i, so they must keep the same
-                // length and order as "Groups".
-                sMyGroups = sArray.Split(Environment.NewLine.Substring(1, 1).ToCharArray());
+                // The registry values hold one entry per group, separated by "\n". SaveSettings
+                // writes the same separator. All five lists are indexed by the same i, so they must
+                // keep the same length and order as "Groups".
+                sMyGroups = sArray.Split("\n".ToCharArray());
 
                 sArray = Program.ReadReg("GroupsAddr");
                 string[] sMyGroupsAddr = new string[] { };
-                sMyGroupsAddr = sArray.Split(Environment.NewLine.Substring(1, 1).ToCharArray());                
+                sMyGroupsAddr = sArray.Split("\n".ToCharArray());                
 
                 sArray = Program.ReadReg("GroupsType");
                 string[] sMyGroupsType = new string[] { };
-                sMyGroupsType = sArray.Split(Environment.NewLine.Substring(1, 1).ToCharArray());                
+                sMyGroupsType = sArray.Split("\n".ToCharArray());                
 
                 sArray = Program.ReadReg("BCCto");
                 string[] sBCCTo = new string[] { };
-                sBCCTo = sArray.Split(Environment.NewLine.Substring(1, 1).ToCharArray());
+                sBCCTo = sArray.Split("\n".ToCharArray());
 
                 sArray = Program.ReadReg("GroupsDN");
                 string[] sMyGroupsDN = new string[] { };
-                sMyGroupsDN = sArray.Split(Environment.NewLine.Substring(1, 1).ToCharArray());                
+                sMyGroupsDN = sArray.Split("\n".ToCharArray());                
 
                 label3.Visible = false;
                 for (int i = 0; i <= sMyGroups.GetUpperBound(0); i++)
@@ -299,27 +298,27 @@ namespace WindowsApplication1
                 // single empty string.
                 if (i < listView1.Items.Count - 1)
                 {
-                    sGroups += Environment.NewLine.Substring(1, 1);
-                    sGroupsAddr += Environment.NewLine.Substring(1, 1);
-                    sGroupsType += Environment.NewLine.Substring(1, 1);
-                    sBCCto += Environment.NewLine.Substring(1, 1);
-                    sGroupsDN += Environment.NewLine.Substring(1, 1);
+                    sGroups += "\n";
+                    sGroupsAddr += "\n";
+                    sGroupsType += "\n";
+                    sBCCto += "\n";
+                    sGroupsDN += "\n";
                 }
             }
             // Each list is split back into an array because WriteReg takes one entry per element.
-            string[] sArray = sGroups.Split(Environment.NewLine.Substring(1, 1).ToCharArray());
+            string[] sArray = sGroups.Split("\n".ToCharArray());
             Program.WriteReg("Groups", sArray);
 
-            sArray = sGroupsAddr.Split(Environment.NewLine.Substring(1, 1).ToCharArray());
+            sArray = sGroupsAddr.Split("\n".ToCharArray());
             Program.WriteReg("GroupsAddr", sArray);
 
-            sArray = sGroupsType.Split(Environment.NewLine.Substring(1, 1).ToCharArray());
+            sArray = sGroupsType.Split("\n".ToCharArray());
             Program.WriteReg("GroupsType", sArray);
 
-            sArray = sGroupsDN.Split(Environment.NewLine.Substring(1, 1).ToCharArray());
+            sArray = sGroupsDN.Split("\n".ToCharArray());
             Program.WriteReg("GroupsDN", sArray);
 
-            sArray = sBCCto.Split(Environment.NewLine.Substring(1, 1).ToCharArray());
+            sArray = sBCCto.Split("\n".ToCharArray());
             Program.WriteReg("BCCto", sArray);
         }
 
