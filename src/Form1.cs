@@ -253,7 +253,7 @@ namespace WindowsApplication1
             return blnRes;
         }
 
-        private static string EscapeLdapFilterValue(string sValue)
+        internal static string EscapeLdapFilterValue(string sValue)
         {
             if (string.IsNullOrEmpty(sValue))
                 return sValue;
@@ -451,6 +451,7 @@ namespace WindowsApplication1
                 ListViewItem lvSourceItem = listView1.SelectedItems[0];
                 Form4 frm4 = new Form4();
                 frm4.Text = Program.sAppName + " setup - Group: " + lvSourceItem.Text ;
+                frm4.sGroupDN = lvSourceItem.SubItems[4].Text;
                 frm4.ShowDialog();
                 // A form shown with ShowDialog is not disposed when it closes.
                 frm4.Dispose();
