@@ -11,7 +11,7 @@ namespace System.DirectoryServices
 {
     public class DirectoryEntry
     {
-        internal readonly string sPath;
+        private readonly string sPath;
 
         public DirectoryEntry(string path)
         {
@@ -25,10 +25,14 @@ namespace System.DirectoryServices
             string sDN = sPath.Substring(sPath.IndexOf("//") + 2);
             if (sDN.Equals("rootdse", StringComparison.OrdinalIgnoreCase))
                 sDN = "";
-            foreach (ResultPropertyCollection entry in DirectorySearcher.ReadDirectory())
+            string sAttribute = args[0].ToString();
+            if (methodName == "Get")
             {
-                if (methodName == "Get" && entry["dn"][0].ToString().Equals(sDN, StringComparison.OrdinalIgnoreCase) && entry[args[0].ToString()].Count > 0)
-                    return entry[args[0].ToString()][0];
+                foreach (ResultPropertyCollection entry in DirectorySearcher.ReadDirectory())
+                {
+                    if (entry["dn"][0].ToString().Equals(sDN, StringComparison.OrdinalIgnoreCase) && entry[sAttribute].Count > 0)
+                        return entry[sAttribute][0];
+                }
             }
             throw new COMException("The directory property cannot be found in the cache.");
         }
