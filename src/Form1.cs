@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.DirectoryServices;
+using System.Runtime.InteropServices;
 using Microsoft.Win32;
 
 namespace WindowsApplication1
@@ -227,28 +228,35 @@ namespace WindowsApplication1
             bool blnRes = false;
             // The global catalog root is bound to read the host name of a global catalog server.
             // The search below then covers groups from every domain it holds. This runs one
-            // directory query per row on each reload, and directory errors are not caught here.
-            DirectoryEntry tryObjRoot = new DirectoryEntry("GC://rootdse");
-            if (tryObjRoot != null)
+            // directory query per row on each reload. A directory that cannot be reached finds no
+            // group, so the row is struck out instead of the error stopping the program.
+            try
             {
-                string rootDomainNC = tryObjRoot.Invoke("Get", new object[] { "dnshostname" }).ToString();
-                string strADSUrl = "GC://" + rootDomainNC;
-                DirectoryEntry domainObj = new DirectoryEntry(strADSUrl);
-                if (domainObj != null)
-                { 
-                    DirectorySearcher srch = new DirectorySearcher(domainObj);
-                    if (srch != null)
-                    {
-                        // The DN is escaped so that parentheses, asterisks or backslashes in a
-                        // group name cannot change the filter's structure.
-                        srch.Filter = "(&(objectCategory=group)(distinguishedName=" + EscapeLdapFilterValue(sDGDN) + "))";
-                        SearchResult sr = srch.FindOne();
-                        if (sr != null)
+                DirectoryEntry tryObjRoot = new DirectoryEntry("GC://rootdse");
+                if (tryObjRoot != null)
+                {
+                    string rootDomainNC = tryObjRoot.Invoke("Get", new object[] { "dnshostname" }).ToString();
+                    string strADSUrl = "GC://" + rootDomainNC;
+                    DirectoryEntry domainObj = new DirectoryEntry(strADSUrl);
+                    if (domainObj != null)
+                    { 
+                        DirectorySearcher srch = new DirectorySearcher(domainObj);
+                        if (srch != null)
                         {
-                            blnRes = true;
-                        }
-                    }               
+                            // The DN is escaped so that parentheses, asterisks or backslashes in a
+                            // group name cannot change the filter's structure.
+                            srch.Filter = "(&(objectCategory=group)(distinguishedName=" + EscapeLdapFilterValue(sDGDN) + "))";
+                            SearchResult sr = srch.FindOne();
+                            if (sr != null)
+                            {
+                                blnRes = true;
+                            }
+                        }               
+                    }
                 }
+            }
+            catch (COMException)
+            {
             }
             return blnRes;
         }

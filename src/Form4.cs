@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.DirectoryServices;
+using System.Runtime.InteropServices;
 
 namespace WindowsApplication1
 {
@@ -17,29 +18,36 @@ namespace WindowsApplication1
         private void Form4_Load(object sender, EventArgs e)
         {
             // The group is found through the same global catalog search as
-            // Form1.CheckGroupExistance. A group no longer in the directory lists no members.
-            DirectoryEntry tryObjRoot = new DirectoryEntry("GC://rootdse");
-            string rootDomainNC = tryObjRoot.Invoke("Get", new object[] { "dnshostname" }).ToString();
-            DirectorySearcher srch = new DirectorySearcher(new DirectoryEntry("GC://" + rootDomainNC));
-            srch.Filter = "(&(objectCategory=group)(distinguishedName=" + Form1.EscapeLdapFilterValue(sGroupDN) + "))";
-            SearchResult sr = srch.FindOne();
-            if (sr != null)
+            // Form1.CheckGroupExistance. A group no longer in the directory, or a directory that
+            // cannot be reached, lists no members.
+            try
             {
-                ResultPropertyValueCollection members = sr.Properties["member"];
-                for (int i = 0; i < members.Count; i++)
+                DirectoryEntry tryObjRoot = new DirectoryEntry("GC://rootdse");
+                string rootDomainNC = tryObjRoot.Invoke("Get", new object[] { "dnshostname" }).ToString();
+                DirectorySearcher srch = new DirectorySearcher(new DirectoryEntry("GC://" + rootDomainNC));
+                srch.Filter = "(&(objectCategory=group)(distinguishedName=" + Form1.EscapeLdapFilterValue(sGroupDN) + "))";
+                SearchResult sr = srch.FindOne();
+                if (sr != null)
                 {
-                    // Each member is looked up by its DN for its name, address and type, the
-                    // last value of its objectClass (user, contact or group).
-                    srch.Filter = "(distinguishedName=" + Form1.EscapeLdapFilterValue(members[i].ToString()) + ")";
-                    SearchResult srMember = srch.FindOne();
-                    if (srMember != null)
+                    ResultPropertyValueCollection members = sr.Properties["member"];
+                    for (int i = 0; i < members.Count; i++)
                     {
-                        ListViewItem lvItem = listView1.Items.Add(srMember.Properties["name"][0].ToString());
-                        lvItem.SubItems.Add(srMember.Properties["mail"].Count > 0 ? srMember.Properties["mail"][0].ToString() : "");
-                        ResultPropertyValueCollection objectClass = srMember.Properties["objectClass"];
-                        lvItem.SubItems.Add(objectClass[objectClass.Count - 1].ToString());
+                        // Each member is looked up by its DN for its name, address and type, the
+                        // last value of its objectClass (user, contact or group).
+                        srch.Filter = "(distinguishedName=" + Form1.EscapeLdapFilterValue(members[i].ToString()) + ")";
+                        SearchResult srMember = srch.FindOne();
+                        if (srMember != null)
+                        {
+                            ListViewItem lvItem = listView1.Items.Add(srMember.Properties["name"][0].ToString());
+                            lvItem.SubItems.Add(srMember.Properties["mail"].Count > 0 ? srMember.Properties["mail"][0].ToString() : "");
+                            ResultPropertyValueCollection objectClass = srMember.Properties["objectClass"];
+                            lvItem.SubItems.Add(objectClass[objectClass.Count - 1].ToString());
+                        }
                     }
                 }
+            }
+            catch (COMException)
+            {
             }
         }
     }

@@ -113,6 +113,27 @@ namespace WindowsApplication1.Tests
             Assert.False(List.Items[0].Font.Strikeout);
             Assert.False(Get<Label>("label3").Visible);
         }
+
+        [Fact]
+        public void Start_AddAndMembers_OpenWhenTheDirectoryCannotBeReached()
+        {
+            Store(Sales);
+            Environment.SetEnvironmentVariable("ACTIVEDIRECTORY_LDIF", Path.Combine(Path.GetTempPath(), "groupbcc-no-directory.ldif"));
+            try
+            {
+                form.Show();
+                Assert.True(List.Items[0].Font.Strikeout);
+                Assert.True(Get<Label>("label3").Visible);
+
+                Select(0);
+                Assert.Equal(new[] { "Form2" }, Press("cmdAdd", dialog => dialog.Close()));
+                Assert.Equal(new[] { "Form4" }, Press("cmdShowMembers", dialog => dialog.Close()));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ACTIVEDIRECTORY_LDIF", null);
+            }
+        }
    
         [Fact]
         public void Add_StoresEachSelectedGroupWithTheBccAddressAsked()

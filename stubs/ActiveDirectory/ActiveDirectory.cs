@@ -1,6 +1,7 @@
 // Stand-in for System.DirectoryServices: Active Directory and the Windows ADSI client cannot be
 // had where the build is not on Windows. Its directory is an LDIF text file, the one named by
-// the environment variable ACTIVEDIRECTORY_LDIF, else directory.ldif beside this assembly.
+// the environment variable ACTIVEDIRECTORY_LDIF, else directory.ldif beside this assembly; where
+// that file is missing, the directory cannot be reached and calls throw COMException.
 // Only the members the setup program calls are here, with the real API's signatures.
 using System.Collections.Generic;
 using System.IO;
@@ -70,6 +71,8 @@ namespace System.DirectoryServices
         {
             string sFile = Environment.GetEnvironmentVariable("ACTIVEDIRECTORY_LDIF")
                 ?? Path.Combine(Path.GetDirectoryName(new Uri(typeof(DirectorySearcher).Assembly.CodeBase).LocalPath), "directory.ldif");
+            if (!File.Exists(sFile))
+                throw new COMException("The server is not operational.");
             List<ResultPropertyCollection> entries = new List<ResultPropertyCollection>();
             ResultPropertyCollection entry = null;
             foreach (string sLine in File.ReadAllLines(sFile))
