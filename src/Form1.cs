@@ -251,8 +251,11 @@ namespace WindowsApplication1
                             {
                                 blnRes = true;
                             }
+                            srch.Dispose();
                         }               
+                        domainObj.Dispose();
                     }
+                    tryObjRoot.Dispose();
                 }
             }
             catch (COMException)

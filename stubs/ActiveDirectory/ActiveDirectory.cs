@@ -4,13 +4,14 @@
 // that file is missing, the directory cannot be reached and calls throw COMException.
 // Only the members the setup program calls are here, with the real API's signatures.
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 
 namespace System.DirectoryServices
 {
-    public class DirectoryEntry
+    public class DirectoryEntry : Component
     {
         private readonly string sPath;
 
@@ -39,7 +40,7 @@ namespace System.DirectoryServices
         }
     }
 
-    public class DirectorySearcher
+    public class DirectorySearcher : Component
     {
         public DirectorySearcher(DirectoryEntry searchRoot)
         {
