@@ -113,9 +113,11 @@ namespace WindowsApplication1
                             catch { }
 
                         }
+                        frmSA.Dispose();
                     }
                 }
             }
+            frmAD.Dispose();
         }
 
         private void cmdEdit_Click(object sender, EventArgs e)
@@ -153,6 +155,7 @@ namespace WindowsApplication1
                     catch { }
 
                 }
+                frmSA.Dispose();
             }
         }
 
