@@ -111,6 +111,8 @@ namespace WindowsApplication1
                                 listView1.Items[k].EnsureVisible();
                             }
                             catch { }
+                            // RestoreSettings called btnEnable before the row was re-selected.
+                            btnEnable();
 
                         }
                         frmSA.Dispose();
@@ -153,6 +155,7 @@ namespace WindowsApplication1
                         listView1.Items[k].EnsureVisible();
                     }
                     catch { }
+                    btnEnable();
 
                 }
                 frmSA.Dispose();
