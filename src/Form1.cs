@@ -241,8 +241,8 @@ namespace WindowsApplication1
                 DirectoryEntry tryObjRoot = new DirectoryEntry("GC://rootdse");
                 if (tryObjRoot != null)
                 {
-                    string rootDomainNC = tryObjRoot.Invoke("Get", new object[] { "dnshostname" }).ToString();
-                    string strADSUrl = "GC://" + rootDomainNC;
+                    string dnsHostName = tryObjRoot.Invoke("Get", new object[] { "dnshostname" }).ToString();
+                    string strADSUrl = "GC://" + dnsHostName;
                     DirectoryEntry domainObj = new DirectoryEntry(strADSUrl);
                     if (domainObj != null)
                     { 

@@ -20,8 +20,8 @@ namespace WindowsApplication1
             try
             {
                 DirectoryEntry tryObjRoot = new DirectoryEntry("GC://rootdse");
-                string rootDomainNC = tryObjRoot.Invoke("Get", new object[] { "dnshostname" }).ToString();
-                DirectorySearcher srch = new DirectorySearcher(new DirectoryEntry("GC://" + rootDomainNC));
+                string dnsHostName = tryObjRoot.Invoke("Get", new object[] { "dnshostname" }).ToString();
+                DirectorySearcher srch = new DirectorySearcher(new DirectoryEntry("GC://" + dnsHostName));
                 srch.Filter = "(objectCategory=group)";
                 foreach (SearchResult sr in srch.FindAll())
                 {
