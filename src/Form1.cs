@@ -126,9 +126,7 @@ namespace WindowsApplication1
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                ListViewItem lvSourceItem = null;
-
-                lvSourceItem = listView1.SelectedItems[0];
+                ListViewItem lvSourceItem = listView1.SelectedItems[0];
                 int k = lvSourceItem.Index;
 
                 Form3 frmSA = new Form3();
@@ -176,27 +174,22 @@ namespace WindowsApplication1
             // group.
             if (sArray != "")
             {
-                string[] sMyGroups = new string[] { };
                 // The registry values hold one entry per group, separated by "\n". SaveSettings
                 // writes the same separator. All five lists are indexed by the same i, so they must
                 // keep the same length and order as "Groups".
-                sMyGroups = sArray.Split("\n".ToCharArray());
+                string[] sMyGroups = sArray.Split("\n".ToCharArray());
 
                 sArray = Program.ReadReg("GroupsAddr");
-                string[] sMyGroupsAddr = new string[] { };
-                sMyGroupsAddr = sArray.Split("\n".ToCharArray());                
+                string[] sMyGroupsAddr = sArray.Split("\n".ToCharArray());
 
                 sArray = Program.ReadReg("GroupsType");
-                string[] sMyGroupsType = new string[] { };
-                sMyGroupsType = sArray.Split("\n".ToCharArray());                
+                string[] sMyGroupsType = sArray.Split("\n".ToCharArray());
 
                 sArray = Program.ReadReg("BCCto");
-                string[] sBCCTo = new string[] { };
-                sBCCTo = sArray.Split("\n".ToCharArray());
+                string[] sBCCTo = sArray.Split("\n".ToCharArray());
 
                 sArray = Program.ReadReg("GroupsDN");
-                string[] sMyGroupsDN = new string[] { };
-                sMyGroupsDN = sArray.Split("\n".ToCharArray());                
+                string[] sMyGroupsDN = sArray.Split("\n".ToCharArray());
 
                 label3.Visible = false;
                 for (int i = 0; i <= sMyGroups.GetUpperBound(0); i++)
