@@ -177,19 +177,19 @@ namespace WindowsApplication1
                 // The registry values hold one entry per group, separated by "\n". SaveSettings
                 // writes the same separator. All five lists are indexed by the same i, so they must
                 // keep the same length and order as "Groups".
-                string[] sMyGroups = sArray.Split("\n".ToCharArray());
+                string[] sMyGroups = sArray.Split('\n');
 
                 sArray = Program.ReadReg("GroupsAddr");
-                string[] sMyGroupsAddr = sArray.Split("\n".ToCharArray());
+                string[] sMyGroupsAddr = sArray.Split('\n');
 
                 sArray = Program.ReadReg("GroupsType");
-                string[] sMyGroupsType = sArray.Split("\n".ToCharArray());
+                string[] sMyGroupsType = sArray.Split('\n');
 
                 sArray = Program.ReadReg("BCCto");
-                string[] sBCCTo = sArray.Split("\n".ToCharArray());
+                string[] sBCCTo = sArray.Split('\n');
 
                 sArray = Program.ReadReg("GroupsDN");
-                string[] sMyGroupsDN = sArray.Split("\n".ToCharArray());
+                string[] sMyGroupsDN = sArray.Split('\n');
 
                 label3.Visible = false;
                 for (int i = 0; i <= sMyGroups.GetUpperBound(0); i++)
@@ -316,19 +316,19 @@ namespace WindowsApplication1
                 }
             }
             // Each list is split back into an array because WriteReg takes one entry per element.
-            string[] sArray = sGroups.Split("\n".ToCharArray());
+            string[] sArray = sGroups.Split('\n');
             Program.WriteReg("Groups", sArray);
 
-            sArray = sGroupsAddr.Split("\n".ToCharArray());
+            sArray = sGroupsAddr.Split('\n');
             Program.WriteReg("GroupsAddr", sArray);
 
-            sArray = sGroupsType.Split("\n".ToCharArray());
+            sArray = sGroupsType.Split('\n');
             Program.WriteReg("GroupsType", sArray);
 
-            sArray = sGroupsDN.Split("\n".ToCharArray());
+            sArray = sGroupsDN.Split('\n');
             Program.WriteReg("GroupsDN", sArray);
 
-            sArray = sBCCto.Split("\n".ToCharArray());
+            sArray = sBCCto.Split('\n');
             Program.WriteReg("BCCto", sArray);
         }
 
